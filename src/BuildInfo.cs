@@ -1,0 +1,30 @@
+using System;
+using System.Reflection;
+
+namespace iLightMyShift
+{
+    public static class BuildInfo
+    {
+        public static DateTime BuildDate()
+        {
+            DateTime buildDate = DateTime.Parse("1/1/2000");
+            Version buildVersion = Assembly.GetExecutingAssembly().GetName().Version;
+            // The build number counts days since 1 January 2000, so a build of 100 gives 10 April
+            // 2000.
+            buildDate = buildDate.AddDays((double)buildVersion.Build);
+            // The revision counts two-second steps since midnight, so 1800 adds one hour.
+            buildDate = buildDate.AddSeconds((double)(buildVersion.Revision * 2));
+            // Adds an hour while daylight saving is in effect now, not at build time.
+            if (TimeZone.IsDaylightSavingTime(DateTime.Now, TimeZone.CurrentTimeZone.GetDaylightChanges(DateTime.Now.Year)))
+            {
+                buildDate = buildDate.AddHours(1);
+            }
+            return buildDate;
+        }
+
+        public static string ProgramName()
+        {
+            return Assembly.GetExecutingAssembly().GetName().Name;
+        }
+    }
+}
