@@ -7,7 +7,7 @@ namespace iLightMyShift
     {
         public static DateTime BuildDate()
         {
-            DateTime buildDate = DateTime.Parse("1/1/2000");
+            DateTime buildDate = new DateTime(2000, 1, 1);
             Version buildVersion = Assembly.GetExecutingAssembly().GetName().Version;
             // The build number counts days since 1 January 2000, so a build of 100 gives 10 April
             // 2000.

@@ -33,9 +33,8 @@ namespace iLightMyShift
 
         public bool Equals(Car other)
         {
-            // Matching ignores case and the display name, and throws if either ApiName is null or
-            // other is null.
-            return this.ApiName.Equals(other.ApiName, StringComparison.OrdinalIgnoreCase);
+            // Matching ignores case and the display name; a null other never matches.
+            return other != null && string.Equals(this.ApiName, other.ApiName, StringComparison.OrdinalIgnoreCase);
         }
 
         #endregion

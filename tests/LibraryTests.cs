@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
@@ -10,6 +11,7 @@ namespace iLightMyShift
 		[Fact]
 		public void BuildInfoGivesBuildTimeAndAssemblyName()
 		{
+			CultureInfo.CurrentCulture = new CultureInfo("th-TH");
 			var written = File.GetLastWriteTime(typeof(BuildInfo).Assembly.Location);
 			Assert.InRange((BuildInfo.BuildDate() - written).TotalMinutes, -5, 65);
 			Assert.Equal("iLightMyShift", BuildInfo.ProgramName());
@@ -18,10 +20,11 @@ namespace iLightMyShift
 		[Fact]
 		public void CarsInAListShowNameAndMatchByApiName()
 		{
-			var cars = new List<Car> { new Car { Name = "A", ApiName = "a" }, new Car { Name = "B", ApiName = "b_rs" } };
-			Assert.Equal("B", cars[1].ToString());
-			Assert.Equal(1, cars.IndexOf(new Car { Name = "C", ApiName = "B_RS" }));
+			var cars = new List<Car> { new Car(), new Car { Name = "A", ApiName = "a" }, new Car { Name = "B", ApiName = "b_rs" } };
+			Assert.Equal("B", cars[2].ToString());
+			Assert.Equal(2, cars.IndexOf(new Car { Name = "C", ApiName = "B_RS" }));
 			Assert.Equal(-1, cars.IndexOf(new Car { Name = "B", ApiName = "c" }));
+			Assert.False(cars[1].Equals(null));
 		}
 
 		[Fact]
